@@ -100,7 +100,7 @@ namespace SydeLor
 
             baseFolder = baseFolder.TrimEnd('/');
 
-            var baseUri = BASE_URI + "/" + baseFolder + "/" + resellerAccountId + "/";
+            var baseUri = (System.Configuration.ConfigurationManager.AppSettings["UpdateBaseUri"] ?? BASE_URI) + "/" + baseFolder + "/" + resellerAccountId + "/";
 
             VersionUri = new Uri(baseUri + versionTextFileName);
             InstallExeUri = new Uri(baseUri + installerExeName);
