@@ -14,7 +14,7 @@ namespace DravoFen
         {
             // Set on the inner channel in the constructor, so the stretched timeout applies to
             // every operation this client calls.
-            InnerChannel.OperationTimeout = TimeSpan.FromMinutes(RemoteService.RemmoteService.OperationTimeoutInSeconds);
+            InnerChannel.OperationTimeout = TimeSpan.FromSeconds(RemoteService.RemmoteService.OperationTimeoutInSeconds);
         }
 
         /// <summary>
