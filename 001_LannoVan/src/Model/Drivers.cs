@@ -222,6 +222,7 @@ namespace LannoVan.Model
             {
                 LogFile("Removing window: " + windowName, "RemoveDriversWindowFromTrips");
                 dictionaryTrips.Remove(windowName);
+                dictionaryWindowTrips.Remove(windowName);
             }
 
             if (dictionaryTrips.Count == 0)
@@ -1344,10 +1345,9 @@ namespace LannoVan.Model
                         sdDriverTrips[oldDriver].Remove(oldTrip);
                     }
 
-                    if (sdDriverTrips.ContainsKey(newDriver))
+                    // Windows can share a driver's collection, so the trip is added to it once.
+                    if (sdDriverTrips.ContainsKey(newDriver) && !sdDriverTrips[newDriver].Contains(trip))
                     {
-                        // With shared collections, this can add the same trip object to one
-                        // collection once per window that shares it.
                         sdDriverTrips[newDriver].Add(trip);
                     }
                 }

@@ -9,7 +9,6 @@ using System.Linq;
 using System.Resources;
 using System.ServiceModel;
 using System.Windows;
-using LannoVan.Controllers;
 
 namespace LannoVan.Model {
     class Model {
@@ -103,8 +102,8 @@ namespace LannoVan.Model {
             if (trips != null && trips.Length > 0) {
                 // Both the dispatch and the drivers boards get the same batch. Nothing is sent
                 // when the poll returns null or no trips.
-                Controllers.Dispatch.UpdateDispatchBoards(trips);
-                Controllers.Drivers.UpdateDriversBoards(trips);
+                Dispatch.UpdateDispatchBoards(trips);
+                Drivers.UpdateDriversBoards(trips);
             }
         }
 

@@ -67,6 +67,7 @@ namespace RentaRa.RentaRaReference {
         findTripsByLocationBarcodeResponse findTripsByLocationBarcode(findTripsByLocationBarcodeRequest request);
         
         [System.ServiceModel.OperationContractAttribute(Action="", ReplyAction="*")]
+        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         System.Threading.Tasks.Task<findTripsByLocationBarcodeResponse> findTripsByLocationBarcodeAsync(findTripsByLocationBarcodeRequest request);
         
         [System.ServiceModel.OperationContractAttribute(Action="", ReplyAction="*")]
@@ -74,6 +75,7 @@ namespace RentaRa.RentaRaReference {
         findTripsByPalletsFieldResponse findTripsByPalletsField(findTripsByPalletsFieldRequest request);
         
         [System.ServiceModel.OperationContractAttribute(Action="", ReplyAction="*")]
+        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         System.Threading.Tasks.Task<findTripsByPalletsFieldResponse> findTripsByPalletsFieldAsync(findTripsByPalletsFieldRequest request);
         
         [System.ServiceModel.OperationContractAttribute(Action="", ReplyAction="*")]
@@ -81,6 +83,7 @@ namespace RentaRa.RentaRaReference {
         findTripsByRefOrCustomResponse findTripsByRefOrCustom(findTripsByRefOrCustomRequest request);
         
         [System.ServiceModel.OperationContractAttribute(Action="", ReplyAction="*")]
+        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         System.Threading.Tasks.Task<findTripsByRefOrCustomResponse> findTripsByRefOrCustomAsync(findTripsByRefOrCustomRequest request);
         
         [System.ServiceModel.OperationContractAttribute(Action="", ReplyAction="*")]
@@ -88,6 +91,7 @@ namespace RentaRa.RentaRaReference {
         findTripsDetailedByDateResponse findTripsDetailedByDate(findTripsDetailedByDateRequest request);
         
         [System.ServiceModel.OperationContractAttribute(Action="", ReplyAction="*")]
+        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         System.Threading.Tasks.Task<findTripsDetailedByDateResponse> findTripsDetailedByDateAsync(findTripsDetailedByDateRequest request);
         
         [System.ServiceModel.OperationContractAttribute(Action="", ReplyAction="*")]
@@ -95,6 +99,7 @@ namespace RentaRa.RentaRaReference {
         findTripsDetailedByDateForAccountResponse findTripsDetailedByDateForAccount(findTripsDetailedByDateForAccountRequest request);
         
         [System.ServiceModel.OperationContractAttribute(Action="", ReplyAction="*")]
+        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         System.Threading.Tasks.Task<findTripsDetailedByDateForAccountResponse> findTripsDetailedByDateForAccountAsync(findTripsDetailedByDateForAccountRequest request);
         
         [System.ServiceModel.OperationContractAttribute(Action="", ReplyAction="*")]
@@ -102,6 +107,7 @@ namespace RentaRa.RentaRaReference {
         findTripsDetailedForStatusResponse findTripsDetailedForStatus(findTripsDetailedForStatusRequest request);
         
         [System.ServiceModel.OperationContractAttribute(Action="", ReplyAction="*")]
+        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         System.Threading.Tasks.Task<findTripsDetailedForStatusResponse> findTripsDetailedForStatusAsync(findTripsDetailedForStatusRequest request);
         
         [System.ServiceModel.OperationContractAttribute(Action="", ReplyAction="*")]
@@ -109,6 +115,7 @@ namespace RentaRa.RentaRaReference {
         findTripsDetailedForStatusAndDateResponse findTripsDetailedForStatusAndDate(findTripsDetailedForStatusAndDateRequest request);
         
         [System.ServiceModel.OperationContractAttribute(Action="", ReplyAction="*")]
+        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         System.Threading.Tasks.Task<findTripsDetailedForStatusAndDateResponse> findTripsDetailedForStatusAndDateAsync(findTripsDetailedForStatusAndDateRequest request);
         
         [System.ServiceModel.OperationContractAttribute(Action="", ReplyAction="*")]
@@ -116,6 +123,7 @@ namespace RentaRa.RentaRaReference {
         findTripsDetailedUpdatedSinceResponse findTripsDetailedUpdatedSince(findTripsDetailedUpdatedSinceRequest request);
         
         [System.ServiceModel.OperationContractAttribute(Action="", ReplyAction="*")]
+        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         System.Threading.Tasks.Task<findTripsDetailedUpdatedSinceResponse> findTripsDetailedUpdatedSinceAsync(findTripsDetailedUpdatedSinceRequest request);
         
         [System.ServiceModel.OperationContractAttribute(Action="", ReplyAction="*")]
@@ -123,6 +131,7 @@ namespace RentaRa.RentaRaReference {
         findTripsDetailedUpdatedSinceDateLimitedResponse findTripsDetailedUpdatedSinceDateLimited(findTripsDetailedUpdatedSinceDateLimitedRequest request);
         
         [System.ServiceModel.OperationContractAttribute(Action="", ReplyAction="*")]
+        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         System.Threading.Tasks.Task<findTripsDetailedUpdatedSinceDateLimitedResponse> findTripsDetailedUpdatedSinceDateLimitedAsync(findTripsDetailedUpdatedSinceDateLimitedRequest request);
         
         [System.ServiceModel.OperationContractAttribute(Action="", ReplyAction="*")]
@@ -130,6 +139,7 @@ namespace RentaRa.RentaRaReference {
         findTripsDetailedUpdatedSinceLimitedResponse findTripsDetailedUpdatedSinceLimited(findTripsDetailedUpdatedSinceLimitedRequest request);
         
         [System.ServiceModel.OperationContractAttribute(Action="", ReplyAction="*")]
+        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         System.Threading.Tasks.Task<findTripsDetailedUpdatedSinceLimitedResponse> findTripsDetailedUpdatedSinceLimitedAsync(findTripsDetailedUpdatedSinceLimitedRequest request);
         
         [System.ServiceModel.OperationContractAttribute(Action="", ReplyAction="*")]
@@ -137,6 +147,7 @@ namespace RentaRa.RentaRaReference {
         findTripsForAccountByDateResponse findTripsForAccountByDate(findTripsForAccountByDateRequest request);
         
         [System.ServiceModel.OperationContractAttribute(Action="", ReplyAction="*")]
+        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         System.Threading.Tasks.Task<findTripsForAccountByDateResponse> findTripsForAccountByDateAsync(findTripsForAccountByDateRequest request);
         
         [System.ServiceModel.OperationContractAttribute(Action="", ReplyAction="*")]
@@ -144,6 +155,7 @@ namespace RentaRa.RentaRaReference {
         findTripsForAccountByDeliveredDateResponse findTripsForAccountByDeliveredDate(findTripsForAccountByDeliveredDateRequest request);
         
         [System.ServiceModel.OperationContractAttribute(Action="", ReplyAction="*")]
+        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         System.Threading.Tasks.Task<findTripsForAccountByDeliveredDateResponse> findTripsForAccountByDeliveredDateAsync(findTripsForAccountByDeliveredDateRequest request);
         
         [System.ServiceModel.OperationContractAttribute(Action="", ReplyAction="*")]
@@ -151,6 +163,7 @@ namespace RentaRa.RentaRaReference {
         findTripsForAccountWithClientReferenceResponse findTripsForAccountWithClientReference(findTripsForAccountWithClientReferenceRequest request);
         
         [System.ServiceModel.OperationContractAttribute(Action="", ReplyAction="*")]
+        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         System.Threading.Tasks.Task<findTripsForAccountWithClientReferenceResponse> findTripsForAccountWithClientReferenceAsync(findTripsForAccountWithClientReferenceRequest request);
         
         [System.ServiceModel.OperationContractAttribute(Action="", ReplyAction="*")]
@@ -158,6 +171,7 @@ namespace RentaRa.RentaRaReference {
         findTripsForDriverResponse findTripsForDriver(findTripsForDriverRequest request);
         
         [System.ServiceModel.OperationContractAttribute(Action="", ReplyAction="*")]
+        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         System.Threading.Tasks.Task<findTripsForDriverResponse> findTripsForDriverAsync(findTripsForDriverRequest request);
         
         [System.ServiceModel.OperationContractAttribute(Action="", ReplyAction="*")]
@@ -165,6 +179,7 @@ namespace RentaRa.RentaRaReference {
         findTripsForDriverDetailedResponse findTripsForDriverDetailed(findTripsForDriverDetailedRequest request);
         
         [System.ServiceModel.OperationContractAttribute(Action="", ReplyAction="*")]
+        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         System.Threading.Tasks.Task<findTripsForDriverDetailedResponse> findTripsForDriverDetailedAsync(findTripsForDriverDetailedRequest request);
         
         [System.ServiceModel.OperationContractAttribute(Action="", ReplyAction="*")]
@@ -172,6 +187,7 @@ namespace RentaRa.RentaRaReference {
         findTripsForDriverOptimisedResponse findTripsForDriverOptimised(findTripsForDriverOptimisedRequest request);
         
         [System.ServiceModel.OperationContractAttribute(Action="", ReplyAction="*")]
+        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         System.Threading.Tasks.Task<findTripsForDriverOptimisedResponse> findTripsForDriverOptimisedAsync(findTripsForDriverOptimisedRequest request);
         
         [System.ServiceModel.OperationContractAttribute(Action="", ReplyAction="*")]
@@ -179,6 +195,7 @@ namespace RentaRa.RentaRaReference {
         findTripsForDriverSummaryResponse findTripsForDriverSummary(findTripsForDriverSummaryRequest request);
         
         [System.ServiceModel.OperationContractAttribute(Action="", ReplyAction="*")]
+        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         System.Threading.Tasks.Task<findTripsForDriverSummaryResponse> findTripsForDriverSummaryAsync(findTripsForDriverSummaryRequest request);
         
         [System.ServiceModel.OperationContractAttribute(Action="", ReplyAction="*")]
@@ -186,6 +203,7 @@ namespace RentaRa.RentaRaReference {
         findTripsForInvoiceResponse findTripsForInvoice(findTripsForInvoiceRequest request);
         
         [System.ServiceModel.OperationContractAttribute(Action="", ReplyAction="*")]
+        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         System.Threading.Tasks.Task<findTripsForInvoiceResponse> findTripsForInvoiceAsync(findTripsForInvoiceRequest request);
         
         [System.ServiceModel.OperationContractAttribute(Action="", ReplyAction="*")]
@@ -193,6 +211,7 @@ namespace RentaRa.RentaRaReference {
         findTripsForInvoiceIgnorAccountResponse findTripsForInvoiceIgnorAccount(findTripsForInvoiceIgnorAccountRequest request);
         
         [System.ServiceModel.OperationContractAttribute(Action="", ReplyAction="*")]
+        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         System.Threading.Tasks.Task<findTripsForInvoiceIgnorAccountResponse> findTripsForInvoiceIgnorAccountAsync(findTripsForInvoiceIgnorAccountRequest request);
         
         [System.ServiceModel.OperationContractAttribute(Action="", ReplyAction="*")]
@@ -200,6 +219,7 @@ namespace RentaRa.RentaRaReference {
         findTripsUpdatedSinceResponse findTripsUpdatedSince(findTripsUpdatedSinceRequest request);
         
         [System.ServiceModel.OperationContractAttribute(Action="", ReplyAction="*")]
+        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         System.Threading.Tasks.Task<findTripsUpdatedSinceResponse> findTripsUpdatedSinceAsync(findTripsUpdatedSinceRequest request);
         
         [System.ServiceModel.OperationContractAttribute(Action="", ReplyAction="*")]
@@ -207,6 +227,7 @@ namespace RentaRa.RentaRaReference {
         findUpdatedTripsResponse findUpdatedTrips(findUpdatedTripsRequest request);
         
         [System.ServiceModel.OperationContractAttribute(Action="", ReplyAction="*")]
+        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         System.Threading.Tasks.Task<findUpdatedTripsResponse> findUpdatedTripsAsync(findUpdatedTripsRequest request);
         
         [System.ServiceModel.OperationContractAttribute(Action="", ReplyAction="*")]
