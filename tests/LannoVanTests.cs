@@ -1,6 +1,10 @@
 using System;
 using System.IO;
+using System.Linq;
+using DswsStandIn;
+using LannoVan;
 using LannoVan.Model;
+using RentaRa.RentaRaReference;
 using Xunit;
 
 namespace Tests
@@ -40,6 +44,30 @@ namespace Tests
             Assert.Null(read.windowName);
             Assert.Null(read.value);
             Assert.Contains("Invalid DispatchFilter: " + line, File.ReadAllText(LogFileName));
+        }
+   
+        [Fact]
+        public void DoCommunicationReturnsTheServersDataAndNullOnAFault()
+        {
+            // App.config points LannoVan's DSWS client at this address.
+            DswsServer server = new DswsServer("http://127.0.0.1:8099/dsws");
+            server.Start();
+            try
+            {
+                getResellerAccountForResellersClientLoginResponse login = (getResellerAccountForResellersClientLoginResponse)Util.DoCommunication("Test",
+                    new getResellerAccountForResellersClientLogin { carrierId = "swiftline", accountId = "swiftline", userIdToFind = "dispatcher", userPass = "dispatch123" },
+                    typeof(getResellerAccountForResellersClientLogin));
+                remoteUserValue[] drivers = (remoteUserValue[])Util.DoCommunication("Test",
+                    new getDrivers { authToken = login.@return.authToken, accountId = "swiftline" }, typeof(getDrivers));
+
+                Assert.Equal(new[] { "D01", "D02", "D03", "D04" }, drivers.Select(d => d.userId).OrderBy(id => id));
+                Assert.Null(Util.DoCommunication("Test", new getDrivers { authToken = "unknown", accountId = "swiftline" }, typeof(getDrivers)));
+                Assert.Contains("ERROR calling getDrivers", File.ReadAllText(LogFileName));
+            }
+            finally
+            {
+                server.Stop();
+            }
         }
     }
 }
