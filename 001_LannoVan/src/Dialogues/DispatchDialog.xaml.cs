@@ -64,6 +64,13 @@ namespace LannoVan.Dialogues
             dgTrips.ItemsSource = Dispatch.GetTripsForWindow(windowName);
 
             dgOrphanedTrips.ItemsSource = Dispatch.GetOrphanedTrips();
+            // The unmatched grid's "Assign Zone" menu gets one item per zone, in abbreviation order.
+            foreach (zoneValue zv in Model.Model.GetZonesSortedByZoneAbbrev())
+            {
+                MenuItem miZone = new MenuItem { Header = zv.zoneAbbrev };
+                miZone.Click += AssignZone;
+                miOrphanedAssignZone.Items.Add(miZone);
+            }
             // The red label in the dispatch tab appears only when at least one trip matches no
             // board.
             SetUnmatchedLabel(dgOrphanedTrips.Items.Count);
@@ -165,9 +172,11 @@ namespace LannoVan.Dialogues
 
             if (columns != null && columns.Count > 0)
             {
-                // Only dgTrips is cleared. After a save, dgOrphanedTrips and columnNames keep
-                // their old columns and have the new set added on top.
+                // Both grids and columnNames are cleared, so after a save each holds only the
+                // new set.
                 dgTrips.Columns.Clear();
+                dgOrphanedTrips.Columns.Clear();
+                columnNames.Clear();
                 foreach (String c in columns)
                 {
                     DataGridColumn col = null;
@@ -640,9 +649,9 @@ namespace LannoVan.Dialogues
             LogFile("Selected " + mi.Name + ", zone: " + selectedZone, "AssignZone");
 
             // List all selected trips
-            IList list = dgTrips.SelectedItems;
-            // AssignZone uses dgTrips' selection. Each trip is updated on its own, and then the
-            // boards are refreshed once with the whole batch.
+            IList list = dgOrphanedTrips.SelectedItems;
+            // The menu lives only on the unmatched-trips grid, so its selection is used. Each trip
+            // is updated on its own, and then the boards are refreshed once with the whole batch.
             if (list.Count > 0)
             {
                 List<remoteTripDetailed> trips = new List<remoteTripDetailed>();
@@ -781,11 +790,6 @@ namespace LannoVan.Dialogues
         }
         private void dgTrips_LoadingRow(object sender, DataGridRowEventArgs e)
         {
-            // The Drop handler is attached every time a row loads. Rows are recycled, so a
-            // recycled row can end up with several handlers and bounce the same trips more than
-            // once.
-            e.Row.Drop += new DragEventHandler(dgTrips_Drop);
-
             remoteTripDetailed rtd = (remoteTripDetailed)e.Row.DataContext;
             if (rtd != null)
             {
