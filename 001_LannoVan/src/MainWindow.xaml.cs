@@ -162,13 +162,20 @@ namespace LannoVan
             pbPassword.Clear();
         }
 
+        /// <summary>
+        /// The base name with the lowest free zero-based number, so a closed board's number (and
+        /// its saved place and columns) is used again.
+        /// </summary>
+        private static string LowestFreeName<T>(Dictionary<string, T> windows, string baseName)
+        {
+            int n = 0;
+            while (windows.ContainsKey(baseName + n)) n++;
+            return baseName + n;
+        }
+
         private void btnNewDispatchBoard_Click(object sender, RoutedEventArgs e)
         {
-            // The lowest free number, so a closed board's number (and its saved place and
-            // columns) is used again.
-            int n = 0;
-            while (dispatchWindows.ContainsKey(Dispatch.DISPATCH_WINDOW_BASE_NAME + n)) n++;
-            string name = Dispatch.DISPATCH_WINDOW_BASE_NAME + n;
+            string name = LowestFreeName(dispatchWindows, Dispatch.DISPATCH_WINDOW_BASE_NAME);
             DispatchDialog dd = new DispatchDialog(name);
             dispatchWindows.Add(name, dd);
             dd.Show();
@@ -176,9 +183,7 @@ namespace LannoVan
 
         private void btnNewDriversBoard_Click(object sender, RoutedEventArgs e)
         {
-            int n = 0;
-            while (driversWindows.ContainsKey(Drivers.DRIVERS_WINDOW_BASE_NAME + n)) n++;
-            string name = Drivers.DRIVERS_WINDOW_BASE_NAME + n;
+            string name = LowestFreeName(driversWindows, Drivers.DRIVERS_WINDOW_BASE_NAME);
             DriversDialog dd = new DriversDialog(name);
             driversWindows.Add(name, dd);
             dd.Show();

@@ -134,6 +134,12 @@ namespace DswsStandIn
             return changed.ContainsKey(t.tripId) && changed[t.tripId] >= DateTime.UtcNow.AddSeconds(-seconds);
         }
 
+        // Trips in drivers' hands: dispatched, up to below verified.
+        private static bool InDriversHands(remoteTripDetailed t)
+        {
+            return t.status >= StatusDispatched && t.status < StatusVerified;
+        }
+
         private static bool InRange(int status, int low, int upper)
         {
             return status >= low && status <= upper;
@@ -400,7 +406,7 @@ namespace DswsStandIn
             // Trip lookups
             On<findUpdatedTripsDetailed>(r => Trips(t => t.status < StatusDispatched && OnBoard(t, r.allKey, r.zones)));
             On<findUpdatedTrips>(r => Trips(t => t.status < StatusDispatched && OnBoard(t, r.allKey, r.zones)));
-            On<findActiveTripsDetailed>(r => Trips(t => t.status >= StatusDispatched && t.status < StatusVerified));
+            On<findActiveTripsDetailed>(r => Trips(InDriversHands));
             On<findTripsDetailedUpdatedSince>(r => Trips(t => ChangedSince(t, r.sinceSeconds) && InRange(t.status, r.lowStatus, r.upperStatus) && OnBoard(t, r.allKey, r.zones)));
             On<findTripsDetailedUpdatedSinceDateLimited>(r => Trips(t => ChangedSince(t, r.sinceSeconds) && Between(t.readyTime, r.from, r.to)));
             On<findTripsDetailedUpdatedSinceLimited>(r => Trips(t => ChangedSince(t, r.sinceSeconds)).OrderByDescending(t => changed[t.tripId]).Take(r.limit).ToList());
@@ -420,7 +426,7 @@ namespace DswsStandIn
             On<findTripsForDriverDetailed>(r => ForDriver(r.driverId));
             On<findTripsForDriverSummary>(r => ForDriver(r.driverId));
             // The optimised form: only the trips still in the driver's hands.
-            On<findTripsForDriverOptimised>(r => ForDriver(r.driverId).Where(t => t.status >= StatusDispatched && t.status < StatusVerified).ToList());
+            On<findTripsForDriverOptimised>(r => ForDriver(r.driverId).Where(InDriversHands).ToList());
             On<findTripsForInvoice>(r => Trips(t => t.invoiceNumber == r.invoiceNumber && t.accountId == r.accountId));
             On<findTripsForInvoiceIgnorAccount>(r => Trips(t => t.invoiceNumber == r.invoiceNumber));
         }
