@@ -33,6 +33,16 @@ namespace UpdaterExample
             }, "Default", 0);
             if (!done.Wait(TimeSpan.FromSeconds(10)))
                 Console.WriteLine("No newer version than " + currentVersion + ".");
+            // The callback runs on a pool thread inside the updater's check. Ending while it is
+            // still there would abort that thread, and the updater would print the abort, so the
+            // example ends once the pool is idle again.
+            int maxThreads, freeThreads, ioThreads;
+            ThreadPool.GetMaxThreads(out maxThreads, out ioThreads);
+            do
+            {
+                Thread.Sleep(10);
+                ThreadPool.GetAvailableThreads(out freeThreads, out ioThreads);
+            } while (freeThreads < maxThreads);
             GC.KeepAlive(updater);
             return 0;
         }

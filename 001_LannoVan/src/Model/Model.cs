@@ -56,6 +56,7 @@ namespace LannoVan.Model {
             dictionaryByCompanyName.Clear();
             dictionaryGroups.Clear();
             dictionaryByCity.Clear();
+            dictionaryByState.Clear();
             dictionaryByStateAndCity.Clear();
         }
 
