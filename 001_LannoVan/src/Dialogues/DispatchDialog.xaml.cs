@@ -63,7 +63,8 @@ namespace LannoVan.Dialogues
             Dispatch.AddDispatchWindowToTrips(windowName);
             dgTrips.ItemsSource = Dispatch.GetTripsForWindow(windowName);
 
-            dgOrphanedTrips.ItemsSource = Dispatch.GetOrphanedTrips();
+            // The unmatched list is shared by every board, so this window filters a view of its own.
+            dgOrphanedTrips.ItemsSource = new ListCollectionView(Dispatch.GetOrphanedTrips());
             // The unmatched grid's "Assign Zone" menu gets one item per zone, in abbreviation order.
             foreach (zoneValue zv in Model.Model.GetZonesSortedByZoneAbbrev())
             {
@@ -530,14 +531,24 @@ namespace LannoVan.Dialogues
             tabControl.SelectedIndex = 0;
         }
 
+        /// <summary>
+        /// The grid of the open tab. The buttons, map menus and filter boxes of both trip tabs act
+        /// on it.
+        /// </summary>
+        private DataGrid OpenGrid()
+        {
+            return tabControl.SelectedItem == tabItemUnmatchedTrips ? dgOrphanedTrips : dgTrips;
+        }
+
         private void btnAssignDriver_Click(object sender, RoutedEventArgs e)
         {
-            // These buttons are also wired to the unmatched-trips tab, but they always act on
-            // dgTrips' selection.
-            if (dgTrips.SelectedIndex > -1 && dgTrips.SelectedItems.Count > 0)
+            // These buttons are also wired to the unmatched-trips tab; they act on the open tab's
+            // selection.
+            DataGrid grid = OpenGrid();
+            if (grid.SelectedIndex > -1 && grid.SelectedItems.Count > 0)
             {
                 List<remoteTripDetailed> trips = new List<remoteTripDetailed>();
-                foreach (remoteTripDetailed rtd in dgTrips.SelectedItems)
+                foreach (remoteTripDetailed rtd in grid.SelectedItems)
                 {
                     trips.Add(rtd);
                 }
@@ -570,11 +581,12 @@ namespace LannoVan.Dialogues
 
         private void btnDeleteTrip_Click(object sender, RoutedEventArgs e)
         {
-            if (dgTrips.SelectedIndex > -1 && dgTrips.SelectedItems.Count > 0)
+            DataGrid grid = OpenGrid();
+            if (grid.SelectedIndex > -1 && grid.SelectedItems.Count > 0)
             {
                 List<remoteTripDetailed> trips = new List<remoteTripDetailed>();
                 string message = string.Empty;
-                if (dgTrips.SelectedItems.Count == 1)
+                if (grid.SelectedItems.Count == 1)
                 {
                     message = "About to delete this trip:\n";
                 } else
@@ -582,7 +594,7 @@ namespace LannoVan.Dialogues
                     message = "About to delete these trips:\n";
                 }
 
-                foreach (remoteTripDetailed rtd in dgTrips.SelectedItems)
+                foreach (remoteTripDetailed rtd in grid.SelectedItems)
                 {
                     trips.Add(rtd);
                     message = message + '\t' + rtd.tripId + '\n';
@@ -605,9 +617,19 @@ namespace LannoVan.Dialogues
         private void tbFilter_KeyUp(object sender, KeyEventArgs e)
         {
             // The ad-hoc filter is trimmed and lower-cased, and it is reapplied on every key
-            // release. It always reads tbFilter, even when the key was typed in the unmatched
-            // tab's box.
-            Dispatch.ApplyAdhocFilter(this.windowName, tbFilter.Text.Trim().ToLower());
+            // release. The unmatched tab's box filters this window's view of the unmatched list
+            // with the same rule.
+            if (sender == tbOrphanedFilter)
+            {
+                string filter = tbOrphanedFilter.Text.Trim().ToLower();
+                ((ListCollectionView)dgOrphanedTrips.ItemsSource).Filter = filter.Length > 0
+                    ? (Predicate<object>)(o => Dispatch.DoesTripMatchAdhocFilter((remoteTripDetailed)o, filter))
+                    : null;
+            }
+            else
+            {
+                Dispatch.ApplyAdhocFilter(this.windowName, tbFilter.Text.Trim().ToLower());
+            }
         }
 
         private void tbFilter_LostFocus(object sender, RoutedEventArgs e)
@@ -670,11 +692,12 @@ namespace LannoVan.Dialogues
         {
             // The selection is captured on mouse-down because clicking a row to start a drag would
             // otherwise collapse a multi-row selection.
+            DataGrid grid = (DataGrid)sender;
             startPoint = e.GetPosition(null);
             selected.Clear();
-            if (dgTrips.SelectedItems != null && dgTrips.SelectedItems.Count > 0)
+            if (grid.SelectedItems != null && grid.SelectedItems.Count > 0)
             {
-                foreach (remoteTripDetailed t in dgTrips.SelectedItems)
+                foreach (remoteTripDetailed t in grid.SelectedItems)
                 {
                     selected.Add(t);
                 }
@@ -683,7 +706,8 @@ namespace LannoVan.Dialogues
 
         private void dgTrips_PreviewMouseMove(object sender, MouseEventArgs e)
         {
-            if (startPoint != null && (object)dgTrips != null)
+            DataGrid grid = (DataGrid)sender;
+            if (startPoint != null)
             {
                 Point currentPosition = e.GetPosition(null);
                 Vector diff = startPoint.Value - currentPosition;
@@ -697,9 +721,9 @@ namespace LannoVan.Dialogues
                         // user had selected gets dragged, not only the clicked one.
                         foreach (remoteTripDetailed t in selected)
                         {
-                            if (!dgTrips.SelectedItems.Contains(t))
+                            if (!grid.SelectedItems.Contains(t))
                             {
-                                dgTrips.SelectedItems.Add(t);
+                                grid.SelectedItems.Add(t);
                             }
                         }
 
@@ -711,7 +735,7 @@ namespace LannoVan.Dialogues
                             DataObject dragData = new DataObject(selected);
                             dragData.SetData("DragSource", sender);
 
-                            DragDrop.DoDragDrop(dgTrips, dragData, DragDropEffects.Copy);
+                            DragDrop.DoDragDrop(grid, dragData, DragDropEffects.Copy);
                         }
                     }
                 }
@@ -835,9 +859,8 @@ namespace LannoVan.Dialogues
 
         private void OpenMap(int status)
         {
-            // The map always uses dgTrips' selection, even when the menu is opened from the
-            // unmatched-trips grid.
-            IList list = dgTrips.SelectedItems;
+            // The map uses the selection of the grid whose menu was opened, the open tab's.
+            IList list = OpenGrid().SelectedItems;
             if (list.Count > 0)
             {
                 string tripList = string.Empty;

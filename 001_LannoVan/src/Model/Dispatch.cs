@@ -5,6 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.IO;
+using System.Linq;
 using System.Windows;
 
 namespace LannoVan.Model {
@@ -32,8 +33,8 @@ namespace LannoVan.Model {
 
     /// <summary>
     /// Every trip fetched or received, kept so that a changed quick filter can re-run over all
-    /// trips without another server call. Null until the first non-empty LoadTrips;
-    /// UpdateDispatchBoards and ApplyAdhocFilter rely on it being set.
+    /// trips without another server call, one version per trip id. Null until the first
+    /// LoadTrips; UpdateDispatchBoards and ApplyAdhocFilter rely on it being set.
     /// </summary>
     private static List<remoteTripDetailed> masterList = null;
 
@@ -138,6 +139,9 @@ namespace LannoVan.Model {
               orphanedTrips.Add(orphan);
             }
           }
+          foreach (string key in MainWindow.GetInstance().dispatchWindows.Keys) {
+            MainWindow.GetInstance().dispatchWindows[key].SetUnmatchedLabel(orphaned.Count);
+          }
         }
       }
     }
@@ -212,8 +216,8 @@ namespace LannoVan.Model {
     }
 
     /// <summary>
-    /// Requests every trip in every zone. masterList is replaced only on a non-empty reply; an
-    /// empty or failed reply returns null and leaves the old master list in place.
+    /// Requests every trip in every zone. masterList is replaced on a non-empty reply; an empty or
+    /// failed reply returns null and leaves the old master list in place, or an empty one.
     /// </summary>
     private static remoteTripDetailed[] LoadTrips() {
       remoteTripDetailed[] trips = null;
@@ -230,6 +234,8 @@ namespace LannoVan.Model {
         foreach (remoteTripDetailed trip in trips) {
           masterList.Add(trip);
         }
+      } else if (masterList == null) {
+        masterList = new List<remoteTripDetailed>();
       }
       return trips;
     }
@@ -252,8 +258,9 @@ namespace LannoVan.Model {
     /// <param name="windowName"></param>
     /// <param name="trips"></param>
     private static void ApplyFiltersToTripsForWindow(string windowName, remoteTripDetailed[] trips) {
-      // Adds matching trips to the window's board without clearing it first. Existing trips that
-      // no longer match are removed only by the dispatched-status and quick-filter steps below.
+      // Adds or replaces matching trips on the window's board without clearing it first. Given
+      // trips that no longer match are removed by the filter, dispatched-status and quick-filter
+      // steps below.
       // Throws if windowName has no board entry.
       if (trips.Length > 0) {
         List<remoteTripDetailed> tripsMarkedForDeletion = new List<remoteTripDetailed>();
@@ -281,11 +288,10 @@ namespace LannoVan.Model {
               }
 
               if (matches) {
-                // Duplicates are checked by tripId, so a refreshed trip object with the same id
-                // does not replace the one already shown.
-                if (GetTrip(rtd.tripId, windowName) == null) {
-                  dictionaryTrips[windowName].Add(rtd);
-                }
+                ShowTrip(windowName, rtd);
+              } else {
+                // A trip that no longer passes the filters leaves the board.
+                tripsMarkedForDeletion.Add(rtd);
               }
 
             // trip that was new and already hit dispatching on other board, remove it from bulkuplift
@@ -299,9 +305,7 @@ namespace LannoVan.Model {
           LogFile("No active filters", "ApplyFiltersToTripsForWindow");
           foreach (remoteTripDetailed rtd in trips) {
             if (rtd.status < MainWindow.STATUS_3_DISPATCHED) {
-              if (GetTrip(rtd.tripId, windowName) == null) {
-                dictionaryTrips[windowName].Add(rtd);
-              }
+              ShowTrip(windowName, rtd);
 
             // trip that was new and already hit dispatching on other board, remove it from bulkuplift
             } else {
@@ -354,10 +358,23 @@ namespace LannoVan.Model {
     }
 
     /// <summary>
+    /// Duplicates are checked by tripId, so a refreshed trip object with the same id replaces the
+    /// one already shown.
+    /// </summary>
+    private static void ShowTrip(string windowName, remoteTripDetailed rtd) {
+      remoteTripDetailed shown = GetTrip(rtd.tripId, windowName);
+      if (shown == null) {
+        dictionaryTrips[windowName].Add(rtd);
+      } else if (shown != rtd) {
+        dictionaryTrips[windowName][dictionaryTrips[windowName].IndexOf(shown)] = rtd;
+      }
+    }
+
+    /// <summary>
     /// Case-insensitive only if the filter text is already lower case, since only the trip fields
     /// are lowered. A match on any listed field is enough (OR).
     /// </summary>
-    private static bool DoesTripMatchAdhocFilter(remoteTripDetailed rtd, string filter) {
+    public static bool DoesTripMatchAdhocFilter(remoteTripDetailed rtd, string filter) {
       bool matches = false;
       if (rtd.driver != null && rtd.driver.ToLower().IndexOf(filter) > -1) {
         matches = true;
@@ -574,13 +591,17 @@ namespace LannoVan.Model {
     /// <param name="newTrips"></param>
     public static void UpdateDispatchBoards(remoteTripDetailed[] newTrips) {
       if (newTrips != null && newTrips.Length > 0) {
-        // Updates are ignored until a first non-empty LoadTrips has created masterList.
+        // Updates are ignored until a board's LoadTrips has created masterList.
         if (masterList != null) {
           List<remoteTripDetailed> toAdd = new List<remoteTripDetailed>();
           foreach (remoteTripDetailed rtd in newTrips) {
+            // The trip's unmatched entry goes; the check below lists it again if no board takes it.
+            foreach (remoteTripDetailed stale in orphanedTrips.Where(t => t.tripId == rtd.tripId).ToList()) {
+              orphanedTrips.Remove(stale);
+            }
             if (rtd.status < MainWindow.STATUS_3_DISPATCHED) {
-              // Appended without removing an older entry that has the same tripId, so masterList
-              // can hold several versions of one trip.
+              // The new version replaces the older entry that has the same tripId.
+              masterList.RemoveAll(t => t.tripId == rtd.tripId);
               masterList.Add(rtd);
               toAdd.Add(rtd);
             } else {
@@ -597,8 +618,6 @@ namespace LannoVan.Model {
           ObservableCollection<remoteTripDetailed> orphaned = CheckForTripsThatDontMatchAnyBoards(toAdd.ToArray());
           if (orphaned.Count > 0) {
             foreach (remoteTripDetailed orphan in orphaned) {
-              // Contains compares by reference, so a new object for an already orphaned tripId is
-              // added again.
               if (!orphanedTrips.Contains(orphan)) {
                 orphanedTrips.Add(orphan);
               }
@@ -614,14 +633,7 @@ namespace LannoVan.Model {
 
     private static void RemoveTripFromMasterListAndBoards(string tripId) {
       LogFile("Removing " + tripId, "RemoveTripFromMasterListAndBoards");
-      // Only the first entry with this tripId is removed; the break also keeps the list from being
-      // changed during enumeration.
-      foreach (remoteTripDetailed rtd in masterList) {
-        if (rtd.tripId == tripId) {
-          masterList.Remove(rtd);
-          break;
-        }
-      }
+      masterList.RemoveAll(rtd => rtd.tripId == tripId);
       foreach (string key in dictionaryTrips.Keys) {
         List<remoteTripDetailed> toRemove = new List<remoteTripDetailed>();
         foreach (remoteTripDetailed rtd in dictionaryTrips[key]) {
@@ -882,8 +894,7 @@ namespace LannoVan.Model {
       dictionaryFilters[windowName] = filters;
 
       SaveFilters();
-      // Re-runs the full fetch for every board, but it only adds trips; trips excluded by the new
-      // filters stay until some other step removes them.
+      // Re-runs the full fetch for every board; fetched trips the new filters exclude leave it.
       InitialTripLoad();
     }
 
