@@ -75,8 +75,8 @@ namespace Tests
             AssertTrips(new[] { "T1004", "T1006", "T1008" }, client.findTripsForDriver(new findTripsForDriver { authToken = token, driverId = "D01" }));
             AssertTrips(new[] { "T1009", "T1012" }, client.findTripsForDriverDetailed(new findTripsForDriverDetailed { authToken = token, driverId = "D03" }));
             AssertTrips(new[] { "T1005", "T1007" }, client.findTripsForDriverSummary(new findTripsForDriverSummary { authToken = token, driverId = "D02" }));
-            // The optimised form: only the trips still in the driver's hands (3 up to below 6).
-            AssertTrips(new[] { "T1004", "T1006" }, client.findTripsForDriverOptimised(new findTripsForDriverOptimised { authToken = token, driverId = "D01" }));
+            // The optimised form: only the trips still in the driver's hands (3 up to 4).
+            AssertTrips(new[] { "T1004" }, client.findTripsForDriverOptimised(new findTripsForDriverOptimised { authToken = token, driverId = "D01" }));
         }
 
         [Fact]

@@ -134,10 +134,10 @@ namespace DswsStandIn
             return changed.ContainsKey(t.tripId) && changed[t.tripId] >= DateTime.UtcNow.AddSeconds(-seconds);
         }
 
-        // Trips in drivers' hands: dispatched, up to below verified.
+        // Trips in drivers' hands: dispatched, up to picked up; a delivered trip has left them.
         private static bool InDriversHands(remoteTripDetailed t)
         {
-            return t.status >= StatusDispatched && t.status < StatusVerified;
+            return t.status >= StatusDispatched && t.status <= StatusPickedUp;
         }
 
         private static bool InRange(int status, int low, int upper)

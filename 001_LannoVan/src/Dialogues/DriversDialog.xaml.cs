@@ -45,11 +45,42 @@ namespace LannoVan.Dialogues
             (Application.Current as App).WindowPlace.Register(this, MainWindow.settingsRootName + windowName);
             (Application.Current as App).WindowPlace.Save();
 
+            // Stores the default sort, Trip ID ascending, before the rows are built.
+            Drivers.GetWindowSort(windowName);
             Drivers.AddDriversWindowToTrips(windowName);
-            BindTrips();
+            BindBoards();
 
-            // Adding a window rebuilds every window's rows as new collections, so the boards
-            // already open are bound to their new rows too.
+            // The board's menu has one checkable entry per driver; the checked ones are its drivers.
+            List<SelectedDriver> selectedDrivers = Drivers.GetSelectedDrivers(windowName);
+            List<remoteUserValue> drivers = Drivers.GetDrivers(true);
+            if (drivers != null)
+            {
+                foreach (remoteUserValue driver in drivers)
+                {
+                    MenuItem miDriver = new MenuItem
+                    {
+                        Header = driver.userId,
+                        IsCheckable = true,
+                        IsChecked = selectedDrivers.Any(sd => sd.GetActualDriverId() == driver.userId)
+                    };
+                    miDriver.Click += miDriver_Click;
+                    miDrivers.Items.Add(miDriver);
+                }
+            }
+
+            if (!Model.Model.IsUpdateTripsRunning())
+            {
+                Model.Model.StartUpdateTrips();
+            }
+        }
+
+        /// <summary>
+        /// Adding a window, or choosing a board's drivers, rebuilds every window's rows as new
+        /// collections, so this board and those already open are bound to their new rows.
+        /// </summary>
+        private void BindBoards()
+        {
+            BindTrips();
             foreach (object window in MainWindow.GetInstance().driversWindows.Values)
             {
                 DriversDialog driversDialog = window as DriversDialog;
@@ -57,11 +88,6 @@ namespace LannoVan.Dialogues
                 {
                     driversDialog.BindTrips();
                 }
-            }
-
-            if (!Model.Model.IsUpdateTripsRunning())
-            {
-                Model.Model.StartUpdateTrips();
             }
         }
 
@@ -197,6 +223,23 @@ namespace LannoVan.Dialogues
         private void miDelivered_Click(object sender, RoutedEventArgs e)
         {
             Drivers.ChangeStatus(STATUS_5_DELIVERED, GetSelectedTrips());
+        }
+
+        private void miDriver_Click(object sender, RoutedEventArgs e)
+        {
+            // The checked drivers become the board's selection, and the boards are rebuilt as
+            // opening a board does.
+            List<SelectedDriver> selectedDrivers = new List<SelectedDriver>();
+            foreach (MenuItem miDriver in miDrivers.Items)
+            {
+                if (miDriver.IsChecked)
+                {
+                    selectedDrivers.Add(new SelectedDriver(this.windowName, (string)miDriver.Header));
+                }
+            }
+            Drivers.SetSelectedDrivers(this.windowName, selectedDrivers);
+            Drivers.AddDriversWindowToTrips(this.windowName);
+            BindBoards();
         }
 
         private void LogFile(string message, string method)

@@ -362,15 +362,21 @@ namespace LannoVan.Model
         }
 
         /// <summary>
-        /// Applies pushed trip changes to every window. A trip whose status is strictly between new
-        /// and verified is inserted or replaced by tripId under its driver. Any other status is
-        /// treated as spent and removed. Only drivers selected in a window are touched, and the
-        /// window's row list must already exist because it is cleared and refilled in place.
+        /// Applies pushed trip changes to every window. Each trip first leaves every driver it was
+        /// under. A trip whose status is above new, up to picked up, is then placed under its
+        /// driver. Any other status is treated as spent. Only drivers selected in a window are
+        /// touched, and the window's row list must already exist because it is refilled in place
+        /// in the window's sort.
         /// </summary>
         public static void UpdateDriversBoards(remoteTripDetailed[] newTrips)
         {
             if ((newTrips != null) && (newTrips.Length > 0))
             {
+                foreach (remoteTripDetailed rtd in newTrips)
+                {
+                    RemoveTripFromDrivers(rtd.tripId);
+                }
+
                 foreach (String windowName in dictionaryTrips.Keys)
                 {
                     List<SelectedDriver> selectedDrivers = GetSelectedDrivers(windowName);
@@ -387,9 +393,9 @@ namespace LannoVan.Model
                             {
                                 if ((rtd.driver != null) && (rtd.driver.Trim().Length > 0) && (rtd.driver != null) && (rtd.driver == driver))
                                 {
-                                    // A status of new, verified or higher, or any value outside
-                                    // that range, falls to the spent branch.
-                                    if ((rtd.status > MainWindow.STATUS_1_NEW) && (rtd.status < MainWindow.STATUS_6_VERIFIED))
+                                    // A status of new or lower, or above picked up (delivered,
+                                    // verified, deleted...), falls to the spent branch.
+                                    if ((rtd.status > MainWindow.STATUS_1_NEW) && (rtd.status <= MainWindow.STATUS_4_PICKED_UP))
                                     {
                                         if (!dictionaryTrips[windowName].ContainsKey(rtd.driver))
                                         {
@@ -436,24 +442,7 @@ namespace LannoVan.Model
                         }
 
                         // redo the window list
-                        dictionaryWindowTrips[windowName].Clear();
-
-                        foreach (SelectedDriver driverId in selectedDrivers)
-                        {
-                            String driver = driverId.GetActualDriverId();
-                            // add a driver row so you can create a trip
-                            dictionaryWindowTrips[windowName].Add(new DriversWindowTrip() { driver = driver });
-
-                            if (dictionaryTrips[windowName].ContainsKey(driver))
-                            {
-                                foreach (remoteTripDetailed rtd in dictionaryTrips[windowName][driver])
-                                {
-                                    DriversWindowTrip dwt = new DriversWindowTrip(rtd);
-                                    dwt.driver = String.Empty;
-                                    dictionaryWindowTrips[windowName].Add(dwt);
-                                }
-                            }
-                        }
+                        ReloadDriversBoard(windowName);
                     }
                 }
             }
@@ -650,13 +639,14 @@ namespace LannoVan.Model
 
         /// <summary>
         /// Maps a column resource key to the name of a remoteTripDetailed field. An unknown, null
-        /// or empty key gives an empty string. The map is built once on first call and reused.
+        /// or empty key gives an empty string. The map is built on first call, and again after
+        /// LogOut has emptied it.
         /// </summary>
         public static string MapColumnToTripField(string column)
         {
             string tripField = String.Empty;
 
-            if (dictionaryColumns == null)
+            if ((dictionaryColumns == null) || (dictionaryColumns.Count == 0))
             {
                 dictionaryColumns = new Dictionary<string, string>()
                 {
@@ -1239,8 +1229,8 @@ namespace LannoVan.Model
         /// <summary>
         /// The file is read only while no selections are held in memory. A window without a saved
         /// selection then gets every enabled driver, re-fetched from the service, and that choice
-        /// is saved. Windows first seen later fall to the second branch, which uses the cached
-        /// driver list without a reload. With no drivers at all, the result is an empty list.
+        /// is saved. Windows first seen later fall to the second branch, which re-fetches the
+        /// drivers the same way. With no drivers at all, the result is an empty list.
         /// </summary>
         public static List<SelectedDriver> GetSelectedDrivers(String windowName)
         {
@@ -1282,7 +1272,7 @@ namespace LannoVan.Model
             {
                 selectedDrivers = dictionarySelectedDrivers[windowName];
             }
-            else if ((drivers != null) && (drivers.Count > 0))
+            else if ((GetDrivers(true) != null) && (drivers.Count > 0))
             {
                 selectedDrivers = new List<SelectedDriver>();
 
@@ -1314,10 +1304,10 @@ namespace LannoVan.Model
         }
 
         /// <summary>
-        /// Removes the trip from the old driver in every window. It is added under the new driver
-        /// only in windows that already hold a key for that driver, so a window without one drops
-        /// the trip from view. The trip is then sent to the service as given, and the returned copy
-        /// is ignored. The window rows are not rebuilt here.
+        /// Removes the trip from the old driver in every window. It is added under the new driver in
+        /// every window that selects that driver, creating the driver's entry where it has none.
+        /// The trip is then sent to the service as given, and the returned copy is ignored. The
+        /// window rows are not rebuilt here.
         /// </summary>
         public static void MoveTripToDifferentDriver(String oldDriver, String newDriver, remoteTripDetailed trip)
         {
@@ -1343,6 +1333,11 @@ namespace LannoVan.Model
                     if (oldTrip != null)
                     {
                         sdDriverTrips[oldDriver].Remove(oldTrip);
+                    }
+
+                    if (!sdDriverTrips.ContainsKey(newDriver) && GetSelectedDrivers(windowName).Any(sd => sd.GetActualDriverId() == newDriver))
+                    {
+                        sdDriverTrips.Add(newDriver, new ObservableCollection<remoteTripDetailed>());
                     }
 
                     // Windows can share a driver's collection, so the trip is added to it once.
