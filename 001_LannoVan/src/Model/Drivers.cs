@@ -364,7 +364,7 @@ namespace LannoVan.Model
         /// <summary>
         /// Applies pushed trip changes to every window. Each trip first leaves every driver it was
         /// under. A trip whose status is above new, up to picked up, is then placed under its
-        /// driver. Any other status is treated as spent. Only drivers selected in a window are
+        /// driver. Any other status is spent and stays off. Only drivers selected in a window are
         /// touched, and the window's row list must already exist because it is refilled in place
         /// in the window's sort.
         /// </summary>
@@ -383,8 +383,6 @@ namespace LannoVan.Model
 
                     if ((selectedDrivers != null) && (selectedDrivers.Count > 0))
                     {
-                        List<remoteTripDetailed> spentTrips = new List<remoteTripDetailed>(); // completed, cancelled, assigned, verified, deleted
-
                         foreach (SelectedDriver driverId in selectedDrivers)
                         {
                             String driver = driverId.GetActualDriverId();
@@ -393,8 +391,8 @@ namespace LannoVan.Model
                             {
                                 if ((rtd.driver != null) && (rtd.driver.Trim().Length > 0) && (rtd.driver != null) && (rtd.driver == driver))
                                 {
-                                    // A status of new or lower, or above picked up (delivered,
-                                    // verified, deleted...), falls to the spent branch.
+                                    // A status of new or lower, or above picked up (completed,
+                                    // cancelled, verified, deleted...), is spent.
                                     if ((rtd.status > MainWindow.STATUS_1_NEW) && (rtd.status <= MainWindow.STATUS_4_PICKED_UP))
                                     {
                                         if (!dictionaryTrips[windowName].ContainsKey(rtd.driver))
@@ -402,8 +400,8 @@ namespace LannoVan.Model
                                             dictionaryTrips[windowName].Add(rtd.driver, new ObservableCollection<remoteTripDetailed>());
                                         }
 
-                                        // Replacing by tripId keeps one entry per trip when the
-                                        // same trip arrives in several updates.
+                                        // Replacing by tripId keeps one entry per trip in a
+                                        // collection that windows share.
                                         remoteTripDetailed oldRTD = GetTripFromCollection(dictionaryTrips[windowName][rtd.driver], rtd.tripId);
 
                                         if (oldRTD != null)
@@ -412,30 +410,6 @@ namespace LannoVan.Model
                                         }
 
                                         dictionaryTrips[windowName][rtd.driver].Add(rtd);
-                                    }
-                                    else
-                                    {
-                                        spentTrips.Add(rtd);
-                                    }
-                                }
-                            }
-                        }
-
-                        // Spent trips are removed only after all drivers have been scanned,
-                        // because this method adds to the same per-driver collections it removes
-                        // from.
-                        if (spentTrips.Count > 0)
-                        {
-                            foreach (remoteTripDetailed spentTrip in spentTrips)
-                            {
-                                if ((dictionaryTrips[windowName].ContainsKey(spentTrip.driver)) && (dictionaryTrips[windowName][spentTrip.driver].Count > 0))
-                                {
-                                    remoteTripDetailed tripInCollection = GetTripFromCollection(dictionaryTrips[windowName][spentTrip.driver], spentTrip.tripId);
-
-                                    if (tripInCollection != null)
-                                    {
-                                        LogFile("Removing " + spentTrip.tripId + ", status: " + spentTrip.status + " for driver " + spentTrip.driver + " from drivers board: " + windowName, "UpdateDriversBoards");
-                                        dictionaryTrips[windowName][spentTrip.driver].Remove(tripInCollection);
                                     }
                                 }
                             }
