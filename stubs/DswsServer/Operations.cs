@@ -15,7 +15,7 @@ namespace DswsStandIn
     public partial class DswsServer
     {
         // The trip status codes (LannoVan's MainWindow constants) that the operations use.
-        private const int StatusUnset = 0, StatusNew = 1, StatusDispatched = 3, StatusPickedUp = 4, StatusVerified = 6, StatusDeleted = 8;
+        private const int StatusUnset = 0, StatusNew = 1, StatusDispatched = 3, StatusPickedUp = 4, StatusVerified = 6;
         private const string DriverRole = "Driver";
 
         private class User
@@ -336,8 +336,9 @@ namespace DswsStandIn
 
             // Common addresses and address groups
             On<findCommonAddressesForAccount>(r => addresses.Where(a => a.AccountId == r.accountId).Select(a => a.Value).ToList());
-            On<findCommonAddressGroups>(r => groupMembers.Where(m => m.Item1 == r.accountId).Select(m => m.Item2).Distinct()
-                .Select(g => new remoteAddressGroupMember { groupName = g }).ToList());
+            // One row per member, so a group's name comes once for each of its addresses.
+            On<findCommonAddressGroups>(r => groupMembers.Where(m => m.Item1 == r.accountId)
+                .Select(m => new remoteAddressGroupMember { groupName = m.Item2 }).ToList());
             On<findCommonAddressesForGroup>(r => GroupAddresses(r.accountId, r.groupName));
             On<addAddressToGroup>(r => {
                 if (!addresses.Any(a => a.AccountId == r.accountId && a.Value.internalId == r.addressId) || string.IsNullOrEmpty(r.groupName))
@@ -369,14 +370,6 @@ namespace DswsStandIn
                 if (r.trip == null)
                 {
                     throw Fail("No trip");
-                }
-                remoteTripDetailed stored = trips.FirstOrDefault(t => !string.IsNullOrEmpty(r.trip.tripId) && t.tripId == r.trip.tripId);
-                if (stored != null)
-                {
-                    // A trip that is already there is deleted (what the model's DeleteTrip sends).
-                    stored.status = StatusDeleted;
-                    Touch(stored);
-                    return stored;
                 }
                 foreach (string c in r.selectedCharges ?? new string[0])
                 {

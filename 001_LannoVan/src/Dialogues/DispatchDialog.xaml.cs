@@ -138,16 +138,16 @@ namespace LannoVan.Dialogues
             if (removeFromMainWindow)
             {
                 MainWindow.GetInstance().RemoveDispatchWindow(this.windowName);
+                this.removeFromMainWindow = true;
             } else
             {
-                // Setting this to false marks that SaveAndClose has already run, so the Closing
-                // event that follows skips it. When removeFromMainWindow is true the field stays
-                // null, and Close() re-enters SaveAndClose through Closing.
+                // Setting the field, in either branch, marks that SaveAndClose has already run,
+                // so the Closing event that follows skips it.
                 this.removeFromMainWindow = false;
             }
 
-            // Any exception from Close() is swallowed. This covers the re-entrant Close() reached
-            // through Closing.
+            // Any exception from Close() is swallowed. This covers Close() called while the window
+            // is already closing, as when Closing runs SaveAndClose.
             try
             {
                 this.Close();

@@ -48,7 +48,7 @@ namespace LannoVan.Dialogues
             // Stores the default sort, Trip ID ascending, before the rows are built.
             Drivers.GetWindowSort(windowName);
             Drivers.AddDriversWindowToTrips(windowName);
-            BindBoards();
+            BindTrips();
 
             // The board's menu has one checkable entry per driver; the checked ones are its drivers.
             List<SelectedDriver> selectedDrivers = Drivers.GetSelectedDrivers(windowName);
@@ -74,24 +74,7 @@ namespace LannoVan.Dialogues
             }
         }
 
-        /// <summary>
-        /// Adding a window, or choosing a board's drivers, rebuilds every window's rows as new
-        /// collections, so this board and those already open are bound to their new rows.
-        /// </summary>
-        private void BindBoards()
-        {
-            BindTrips();
-            foreach (object window in MainWindow.GetInstance().driversWindows.Values)
-            {
-                DriversDialog driversDialog = window as DriversDialog;
-                if (driversDialog != null && driversDialog != this)
-                {
-                    driversDialog.BindTrips();
-                }
-            }
-        }
-
-        public void BindTrips()
+        private void BindTrips()
         {
             dgTrips.ItemsSource = Drivers.GetTripsForWindow(this.windowName);
             // Rebuilt in place as every later update does: a row for each selected driver, even
@@ -239,7 +222,7 @@ namespace LannoVan.Dialogues
             }
             Drivers.SetSelectedDrivers(this.windowName, selectedDrivers);
             Drivers.AddDriversWindowToTrips(this.windowName);
-            BindBoards();
+            BindTrips();
         }
 
         private void LogFile(string message, string method)

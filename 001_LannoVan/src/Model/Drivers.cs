@@ -309,13 +309,12 @@ namespace LannoVan.Model
         }
 
         /// <summary>
-        /// The window row cache is cleared first, because SelectDriversAndTripsForWindow uses Add
-        /// and would throw on an existing key. When no driver has any active trip, no window is
-        /// rebuilt here. GetTripsForWindow then builds the rows on demand.
+        /// Each window's rows are refilled in place, so a board already bound to them keeps
+        /// showing them. When no driver has any active trip, no window is rebuilt here.
+        /// GetTripsForWindow then builds a new window's rows on demand.
         /// </summary>
         private static void InitialTripLoad()
         {
-            dictionaryWindowTrips.Clear();
             SortedDictionary<string, ObservableCollection<remoteTripDetailed>> sdTripsByDriver = LoadTrips();
 
             if ((sdTripsByDriver != null) && (sdTripsByDriver.Count > 0))
@@ -356,8 +355,8 @@ namespace LannoVan.Model
                     }
                 }
 
-                ObservableCollection<DriversWindowTrip> dwts = GetDriversTripsForWindow(windowName);
-                dictionaryWindowTrips.Add(windowName, dwts);
+                GetTripsForWindow(windowName);
+                ReloadDriversBoard(windowName);
             }
         }
 
@@ -795,6 +794,8 @@ namespace LannoVan.Model
                 {
                     LogFile("Failed to read columns from " + filename + ": " + e.StackTrace + "\nDeleting.", "GetSavedDriversColumns");
                     columns = GetAllDriversColumnsInOrder();
+                    // The file is released first, since an open file cannot be deleted.
+                    streamReader?.Close();
                     File.Delete(filename);
                 }
                 finally

@@ -201,7 +201,7 @@ namespace LannoVan.Model {
                 authToken = MainWindow.authToken,
                 pc = pc
             };
-            return ((getZoneForPCResponse)Util.DoCommunication("Model.GetZoneForPC", request, typeof(getZoneForPC))).@return;
+            return ((getZoneForPCResponse)Util.DoCommunication("Model.GetZoneForPC", request, typeof(getZoneForPC)))?.@return;
         }
 
         public static SortedDictionary<string, serviceValue> GetServiceValues(bool reload = false) {
@@ -267,7 +267,7 @@ namespace LannoVan.Model {
             // As with service levels, an empty cache is treated as not loaded.
             if (dictionaryPackageTypes.Count == 0 || reload) {
                 dictionaryPackageTypes.Clear();
-                foreach (remotePackageValue rpv in LoadPackageValues()) {
+                foreach (remotePackageValue rpv in LoadPackageValues() ?? new remotePackageValue[0]) {
                     // Package types are keyed by packageType, and a duplicate makes Add throw.
                     dictionaryPackageTypes.Add(rpv.packageType, rpv);
                 }
@@ -461,12 +461,12 @@ namespace LannoVan.Model {
                 foreach (remoteCommonAddress rca in rcas) {
                     string companyName = rca.description;
                     if (companyName.IndexOf('(') == -1) {
-                        // A description with no '(' gets a unique " (generated_<ticks>)" suffix,
+                        // A description with no '(' gets a unique " (generated_<guid>)" suffix,
                         // so the SSID extraction below always finds a bracket. Example: "Depot"
-                        // becomes "Depot (generated_638000000000000000)", and its SSID is
-                        // "generated_638000000000000000". The rewritten description is also stored
-                        // back on the address object.
-                        companyName = companyName + " (generated_" + DateTime.Now.Ticks.ToString() + ")";
+                        // becomes "Depot (generated_5f0c...)", and its SSID is
+                        // "generated_5f0c...". The rewritten description is also stored back on
+                        // the address object.
+                        companyName = companyName + " (generated_" + Guid.NewGuid().ToString("N") + ")";
                         rca.description = companyName;
                     }
                     ExtendedRemoteCommonAddress erca = new ExtendedRemoteCommonAddress(rca);
@@ -651,12 +651,12 @@ namespace LannoVan.Model {
                     LogFile("Found " + gs.Length + " groups", "LoadGroups");
                     foreach (remoteAddressGroupMember g in gs) {
                         string groupName = g.groupName;
-                        // A group name can appear more than once in the result. The list is
-                        // created once, but addresses are fetched and appended on every
-                        // occurrence.
-                        if (!dictionaryGroups.ContainsKey(groupName)) {
-                            dictionaryGroups.Add(groupName, new List<ExtendedRemoteCommonAddress>());
+                        // A group name appears once per member in the result. The group is
+                        // created and its addresses fetched on its first occurrence only.
+                        if (dictionaryGroups.ContainsKey(groupName)) {
+                            continue;
                         }
+                        dictionaryGroups.Add(groupName, new List<ExtendedRemoteCommonAddress>());
                         findCommonAddressesForGroup fcafgrequest = new findCommonAddressesForGroup {
                             authToken = MainWindow.authToken,
                             accountId = MainWindow.accountId,
@@ -1176,14 +1176,15 @@ namespace LannoVan.Model {
             return uptd;
         }
 
-        public static addTripResponse DeleteTrip(remoteTripDetailed trip) {
-            addTrip deltrip = new addTrip {
+        public static updateTripDetailedQuickResponse DeleteTrip(remoteTripDetailed trip) {
+            // A trip is deleted by sending it back with the deleted status, as the boards do.
+            trip.status = MainWindow.STATUS_8_DELETED;
+            updateTripDetailedQuick deltrip = new updateTripDetailedQuick {
                 authToken = MainWindow.authToken,
-                trip = trip,
-                selectedCharges = null,
-                selectedChargeValues = null
+                broadcastUpdateMessage = true,
+                _tripVal = trip
             };
-            return (addTripResponse)Util.DoCommunication("Model.DeleteTrip", deltrip, typeof(addTrip));
+            return (updateTripDetailedQuickResponse)Util.DoCommunication("Model.DeleteTrip", deltrip, typeof(updateTripDetailedQuick));
         }
 
         /// <summary>
@@ -1391,7 +1392,7 @@ namespace LannoVan.Model {
                 };
                 resellerPrefs = (string[])Util.DoCommunication("Model.FindResellerPref", rpreq, typeof(getResellerPrefs));
             }
-            foreach (string sPref in resellerPrefs) {
+            foreach (string sPref in resellerPrefs ?? new string[0]) {
                 // Each entry is pipe-separated and matched on its first field. All fields are
                 // returned. Example: "theme|dark|1" gives ["theme","dark","1"].
                 string[] sBits = sPref.Split('|');
@@ -1410,7 +1411,7 @@ namespace LannoVan.Model {
             if (resellerUserPrefs == null || resellerUserPrefs.Count == 0) {
                 // Reseller user preferences are stored under resellerId as both the account and
                 // the user. They are loaded only while the list is empty.
-                resellerUserPrefs.AddRange(LoadUserPrefs(MainWindow.resellerId, MainWindow.resellerId));
+                resellerUserPrefs.AddRange(LoadUserPrefs(MainWindow.resellerId, MainWindow.resellerId) ?? new remoteUserPref[0]);
             }
             if (resellerUserPrefs != null && resellerUserPrefs.Count > 0) {
                 foreach (remoteUserPref rup in resellerUserPrefs) {
@@ -1433,7 +1434,7 @@ namespace LannoVan.Model {
 
         public static List<remoteUserPref> GetResellerUserPrefs() {
             if (resellerUserPrefs == null || resellerUserPrefs.Count == 0) {
-                resellerUserPrefs.AddRange(LoadUserPrefs(MainWindow.resellerId, MainWindow.resellerId));
+                resellerUserPrefs.AddRange(LoadUserPrefs(MainWindow.resellerId, MainWindow.resellerId) ?? new remoteUserPref[0]);
             }
             return resellerUserPrefs;
         }
