@@ -107,8 +107,14 @@ namespace SydeLor
 
             Task.Run(() =>
             {
-                CheckForUpdate(onUpdateAvailable);
-                if (pollingIntervalInMinutes > 0)
+                // Polling starts only when this first check finds no newer version.
+                bool updateFound = false;
+                CheckForUpdate((Updater updater, UInt version) =>
+                {
+                    updateFound = true;
+                    onUpdateAvailable(updater, version);
+                });
+                if (!updateFound && pollingIntervalInMinutes > 0)
                 {
                     CheckForUpdateTimer = new System.Timers.Timer()
                     {
