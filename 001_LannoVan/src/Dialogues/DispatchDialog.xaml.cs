@@ -138,13 +138,10 @@ namespace LannoVan.Dialogues
             if (removeFromMainWindow)
             {
                 MainWindow.GetInstance().RemoveDispatchWindow(this.windowName);
-                this.removeFromMainWindow = true;
-            } else
-            {
-                // Setting the field, in either branch, marks that SaveAndClose has already run,
-                // so the Closing event that follows skips it.
-                this.removeFromMainWindow = false;
             }
+            // Setting the field marks that SaveAndClose has already run, so the Closing event
+            // that follows skips it.
+            this.removeFromMainWindow = removeFromMainWindow;
 
             // Any exception from Close() is swallowed. This covers Close() called while the window
             // is already closing, as when Closing runs SaveAndClose.
